@@ -12,7 +12,7 @@ public class LevInc : MonoBehaviour {
 				// afterwards.
 				if (Drop1 == null) 
 						{
-						  PlayerPrefs.SetInt("Level1", 2);
+						  PlayerPrefs.SetInt("Level2", 1);
 						}
 	  
 	}

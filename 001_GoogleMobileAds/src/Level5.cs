@@ -11,7 +11,7 @@ public class Level5 : MonoBehaviour {
 	void Update () {
 		// This is also true when dropsA is unassigned, so progress saves from the first frame.
 		if (dropsA == null) {
-						PlayerPrefs.SetInt("LevelsA", 1);
+						PlayerPrefs.SetInt("Level5", 1);
 						}
 	
 	}
