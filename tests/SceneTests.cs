@@ -111,7 +111,9 @@ public class SceneTests : SceneTest
 		Engine.Frame(30);
 		Assert.True(notice != null);
 		Time.timeScale = 1;
-		Engine.Frame(20);
+		Engine.Frame(10);
+		Assert.True(notice != null);
+		Engine.Frame(10);
 		Assert.True(notice == null);
 	}
 

@@ -34,8 +34,12 @@ public class arrested1 : MonoBehaviour
 		// The notice and countdown run only once civ2 is destroyed or unset.
 		if( civ2 == null)
 		{
-			// Uses scaled time, so the 20 seconds halt while timeScale is 0.
-			seconds -= 1f*Time.deltaTime;
+			// Uses scaled time, so the 20 seconds halt while timeScale is 0. OnGUI runs for several
+			// events a frame, so the countdown runs on the repaint event alone, once a frame.
+			if (Event.current.type == EventType.Repaint)
+			{
+				seconds -= 1f*Time.deltaTime;
+			}
 			GUI.Box(rect_um, "Arrested", arrest);
 			if (seconds < 0f)
 			{

@@ -10,8 +10,9 @@ namespace UnityEngine
 	{
 		internal static readonly List<GameObject> objects = new List<GameObject>();
 
-		// A frame of the given seconds: Start once, then Update, then OnGUI, to each enabled script
-		// of each active, live object. The click is a screen point, from the top left as in the GUI.
+		// A frame of the given seconds: Start once, then Update, then OnGUI for a layout and a repaint
+		// event, to each enabled script of each active, live object. The click is a screen point,
+		// from the top left as in the GUI.
 		public static void Frame(float seconds, Vector2? click = null)
 		{
 			Time.frameSeconds = seconds;
@@ -26,10 +27,14 @@ namespace UnityEngine
 			{
 				Send(script, "Update");
 			}
-			foreach (var script in Scripts())
+			foreach (var type in new[] { EventType.Layout, EventType.Repaint })
 			{
-				GUI.matrix = Matrix4x4.identity;
-				Send(script, "OnGUI");
+				Event.current = new Event { type = type };
+				foreach (var script in Scripts())
+				{
+					GUI.matrix = Matrix4x4.identity;
+					Send(script, "OnGUI");
+				}
 			}
 		}
 

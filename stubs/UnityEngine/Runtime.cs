@@ -88,16 +88,33 @@ namespace UnityEngine
 	{
 	}
 
+	public enum EventType
+	{
+		Layout,
+		Repaint
+	}
+
+	// The GUI event that OnGUI is called for now.
+	public class Event
+	{
+		public EventType type;
+
+		public static Event current { get; internal set; }
+	}
+
 	public static class GUI
 	{
 		public static Matrix4x4 matrix = Matrix4x4.identity;
-		// Stand-in only: the boxes drawn in the current frame.
+		// Stand-in only: the boxes drawn in the current frame, by its repaint event.
 		public static readonly List<(Rect rect, string text, GUIStyle style)> boxes = new List<(Rect, string, GUIStyle)>();
 		internal static Vector2? click;
 
 		public static void Box(Rect position, string text, GUIStyle style)
 		{
-			boxes.Add((position, text, style));
+			if (Event.current.type == EventType.Repaint)
+			{
+				boxes.Add((position, text, style));
+			}
 		}
 
 		// True for the frame's click inside the rect, which the button then uses up.
