@@ -8,13 +8,13 @@ public class Hit : MonoBehaviour {
 		public  Rect  rect_hit;
 		public  GUIStyle hit_me;
 		public  GUIStyle hit_me2;
-		private int farcry;
+		private int hits;
 		public GameObject Max;
 		float seconds;
 	// Use this for initialization
 	void Start () {
 				
-		farcry = 0;
+		hits = 0;
 		seconds = 5;
 		}
 	
@@ -33,19 +33,19 @@ public class Hit : MonoBehaviour {
 
 	void OnCollisionEnter (Collision col)
 	{
-		contra();
+		countHit();
 		this.gameObject.SetActive (true);
 		}
-	void contra()
+	void countHit()
 	{
 
-		farcry ++;
+		hits ++;
 	}
 	void OnGUI()
 	{
 		// After the first hit only, the warning's style follows the countdown: hit_me above 4,
 		// hit_me2 below 4, and hit_me again between 1 and 2.
-		if (farcry == 1 && farcry < 2) {
+		if (hits == 1 && hits < 2) {
 						if (seconds > 4) {
 
 								GUI.Box (rect_hit, "Don't Hit the Civillians", hit_me);
@@ -59,7 +59,7 @@ public class Hit : MonoBehaviour {
 								GUI.Box (rect_hit, "Don't Hit the Civillians", hit_me);
 						}
 				}
-		if (farcry > 2) {
+		if (hits > 2) {
 			Application.LoadLevel("GameOver");		
 		}
 				}

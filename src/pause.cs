@@ -76,7 +76,7 @@ public class pause : MonoBehaviour
 			if (GUI.Button(rect_sound, string.Empty, soundoff))
 			{
 				// counter runs 1, 2, 1, 2, so odd presses mute and even presses unmute.
-				countera();	
+				countPress();	
 				if( counter == 1)
 				{
 					Audio.mute = true;
@@ -103,7 +103,7 @@ public class pause : MonoBehaviour
 		}
 	}
 
-	void countera()
+	void countPress()
 	{
 		
 		counter++;
