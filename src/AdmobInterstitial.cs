@@ -23,20 +23,17 @@ public class AdmobInterstitial : MonoBehaviour
 		s_Controller = this;
 		// Awake creates the plugin object and requests the load, so Update must not run before
 		// Awake sets jo.
-		jo = new AndroidJavaObject("com.example.googleplayplugin.playads", new object[0]);
-		jo.Call("playintads", new object[1]
-		{
-			InterUnit_Id
-		});
+		jo = new AndroidJavaObject("com.example.googleplayplugin.playads");
+		jo.Call("playintads", InterUnit_Id);
 	}
 
 	public virtual void Update()
 	{
-		if (jo.Call<bool>("isInterstitialLoaded", new object[0]) && bol_)
+		if (jo.Call<bool>("isInterstitialLoaded") && bol_)
 		{
 			// Cleared before displaying, so the advert is shown once per instance.
 			bol_ = false;
-			jo.Call("displayInterstitial", new object[0]);
+			jo.Call("displayInterstitial");
 		}
 	}
 }

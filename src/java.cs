@@ -12,10 +12,9 @@ public class java : MonoBehaviour
 
 	public virtual void Update()
 	{
-		float value = UnityEngine.Random.value;
 		// Random.value lies in 0 to 1 inclusive, so the light is on about half of frames,
 		// including exactly 0.5.
-		if (!(value > 0.5f))
+		if (UnityEngine.Random.value <= 0.5f)
 		{
 			Flashing.enabled = true;
 		}
